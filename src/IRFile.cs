@@ -68,9 +68,8 @@ namespace Plate3
             {
                 foreach (string file in Directory.GetFiles(Path.Combine(rootpath, globalConfig.IRFolderName)))
                 {
-                    // GetFiles already returns full paths, so Combine keeps the file path
-                    // unchanged.
-                    templist.Add(new IRFile(Path.Combine(rootpath, globalConfig.IRFolderName, file)));
+                    // GetFiles already returns each file with the folder in front of it.
+                    templist.Add(new IRFile(file));
                 }
             }
             return templist;
