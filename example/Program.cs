@@ -37,7 +37,17 @@ namespace Plate3.Example
 
             foreach (string line in args.Skip(1))
             {
-                var command = IPlateCommand.CreateFromFile(line);
+                IPlateCommand command;
+                try
+                {
+                    command = IPlateCommand.CreateFromFile(line);
+                }
+                catch (Exception e)
+                {
+                    // A known tag with missing or non-numeric fields throws while being read.
+                    Console.WriteLine("Command '{0}': could not be read ({1})", line, e.Message);
+                    continue;
+                }
                 if (command == null)
                 {
                     Console.WriteLine("Command '{0}': not understood", line);
