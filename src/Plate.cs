@@ -129,7 +129,8 @@ namespace Plate3
                 }
                 catch (Exception)
                 {
-
+                    // Text that lacks fields for its count leaves the page empty, not partly read.
+                    Buttons.Clear();
                 }
             }
         }

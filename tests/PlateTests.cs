@@ -31,6 +31,7 @@ namespace Plate3.Tests
             AssertPositions(dropped);
 
             Assert.Empty(new Plate("3").Buttons);
+            Assert.Empty(new Plate("3,tv,tva,0,blank,blank,0,light,lighta,1,TV,Unused").Buttons);
             Assert.Empty(new Plate("  ").Buttons);
         }
 
