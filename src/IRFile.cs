@@ -56,9 +56,7 @@ namespace Plate3
         {
             // Hex codes are stored with the prefix "IH,0," and the values joined by commas, e.g.
             // {"0000","006D"} gives "IH,0,0000,006D".
-            string result = "IH,0,";
-            string huh = string.Join<string>(",", hexValues);
-            return result + huh;
+            return "IH,0," + string.Join(",", hexValues);
         }
         public static List<IRFile> LoadIRFiles(string rootpath)
         {
