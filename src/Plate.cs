@@ -93,8 +93,8 @@ namespace Plate3
         {
             if (!string.IsNullOrWhiteSpace(ConfigText))
             {
-                var richLabels = ConfigText.Split(',');
-                if (richLabels.Count() < 2)
+                var configFields = ConfigText.Split(',');
+                if (configFields.Count() < 2)
                 {
                     return;
                 }
@@ -102,15 +102,15 @@ namespace Plate3
                 try
                 {
                     Buttons = new List<PlateButton>();
-                    var ButtonCount = int.Parse(richLabels[0]);
+                    var ButtonCount = int.Parse(configFields[0]);
 
                     for (int i = 0; i < ButtonCount; i++)
                     {
                         PlateButton NewButton = new PlateButton();
-                        NewButton.Icon = new PlateIcon { Name = richLabels[i * 3 + 1] };
-                        NewButton.altIcon = new PlateIcon { Name = richLabels[i * 3 + 2] };
-                        NewButton.Label = richLabels[ButtonCount * 3 + 1 + i];
-                        if (richLabels[i * 3 + 3] == "1")
+                        NewButton.Icon = new PlateIcon { Name = configFields[i * 3 + 1] };
+                        NewButton.altIcon = new PlateIcon { Name = configFields[i * 3 + 2] };
+                        NewButton.Label = configFields[ButtonCount * 3 + 1 + i];
+                        if (configFields[i * 3 + 3] == "1")
                         {
                             NewButton.ActionType = PlateButton.ButtonActionType.Double;
                         }
