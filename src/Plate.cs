@@ -36,7 +36,7 @@ namespace Plate3
 
         private List<ButtonLocationSet> _ButtonLocations { get; set; }
         /// <summary>
-        /// Holds a list of available configurations, with the Top and Left values as abosulte positions
+        /// Holds a list of available configurations, with the Top and Left values as absolute positions
         /// </summary>
         public List<ButtonLocationSet> ButtonLocations
         {
