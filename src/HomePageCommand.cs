@@ -18,7 +18,7 @@ namespace Plate3
         {
             get
             {
-                return string.Format("Opened Home Page");
+                return "Opened Home Page";
             }
         }
 

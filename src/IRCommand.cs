@@ -91,12 +91,12 @@ namespace Plate3
                 if (isHex)
                 {
                     // CodeText already ends with a comma, so the saved line ends with two.
-                    return string.Format("IH,{0},{1},{2},{3},", ActionName, Name, Delay.ToString(), CodeText);
+                    return string.Format("IH,{0},{1},{2},{3},", ActionName, Name, Delay, CodeText);
                     
                 }
                 else
                 {
-                    return string.Format("IR,{0},{1},{2},{3},", ActionName, Name, Delay.ToString(), CodeText);
+                    return string.Format("IR,{0},{1},{2},{3},", ActionName, Name, Delay, CodeText);
                 }
             }
         }

@@ -18,7 +18,7 @@ namespace Plate3
         {
             get
             {
-                return string.Format("Opened Sub Page");
+                return "Opened Sub Page";
             }
         }
 
